@@ -3,14 +3,6 @@ namespace DataTypes
 	public partial class SheetLang: System.Collections.IEnumerable
 	{
 		/// <summary>
-		/// Every named getter below reads a fixed position in this array. It must therefore hold at
-		/// least 1067 rows, up to index 1066, before any getter is used. A shorter array throws
-		/// IndexOutOfRangeException, and an unassigned one throws NullReferenceException. Rows are
-		/// found by position, not by key. Inserting or removing a row in the source table shifts
-		/// every later index, so all these constants must be regenerated together.
-		/// </summary>
-		private Lang[] _rows;
-		/// <summary>
 		/// Scene ho11 occupies rows 783 to 822, forty consecutive entries. The getter returns
 		/// whatever currently sits in that slot, so replacing _rows changes what later reads see.
 		/// </summary>
@@ -1172,6 +1164,11 @@ namespace DataTypes
 		public Lang ho14_yogasymbol
 		{
 			get{ return _rows[1066]; }
+		}
+
+		public System.Collections.IEnumerator GetEnumerator()
+		{
+			return new SheetEnumerator(this);
 		}
 
 		/// <summary>
