@@ -36,6 +36,7 @@ public class SheetLangTests
 		Assert.Equal(1067, rows.Count);
 		Assert.Equal("play", rows[0].id);
 		Assert.Equal("Jouer", rows.Single(r => r.id == "play").fr);
+		Assert.Equal("Pile", rows.Single(r => r.id == "ho4_battery").fr);
 		Assert.Equal("ho14_yogasymbol", rows[1066].id);
 	}
 
