@@ -1177,10 +1177,10 @@ namespace DataTypes
 		/// </summary>
 		class SheetEnumerator : System.Collections.IEnumerator
 		{
-			private SheetLang t;
-			public SheetEnumerator(SheetLang t)
+			private SheetLang sheet;
+			public SheetEnumerator(SheetLang sheet)
 			{
-				this.t = t;
+				this.sheet = sheet;
 			}
 			/// <summary>
 			/// Starts one before the first row, so Current is only valid after MoveNext has
@@ -1192,7 +1192,7 @@ namespace DataTypes
 			{
 				// Advances only while another row exists. For an empty array, Length - 1 is -1, so
 				// the first call returns false and nothing is yielded.
-				if (idx < t._rows.Length - 1)
+				if (idx < sheet._rows.Length - 1)
 				{
 				    idx++;
                     return true;
@@ -1214,7 +1214,7 @@ namespace DataTypes
 					// Reads the sheet's current array on each call. If _rows is replaced
 					// mid-iteration, this returns the row at idx in the new array. Reading while
 					// idx is still -1 throws IndexOutOfRangeException.
-					return t._rows[idx];
+					return sheet._rows[idx];
 				}
 			}
 		}

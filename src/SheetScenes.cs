@@ -126,16 +126,16 @@ namespace DataTypes
 
         class SheetEnumerator : System.Collections.IEnumerator
         {
-            private SheetScenes t;
-            public SheetEnumerator(SheetScenes t)
+            private SheetScenes sheet;
+            public SheetEnumerator(SheetScenes sheet)
             {
-                this.t = t;
+                this.sheet = sheet;
             }
             int idx = -1;
 
             public bool MoveNext()
             {
-                if (idx < t._rows.Length - 1)
+                if (idx < sheet._rows.Length - 1)
                 {
                     idx++;
                     return true;
@@ -152,7 +152,7 @@ namespace DataTypes
             {
                 get
                 {
-                    return t._rows[idx];
+                    return sheet._rows[idx];
                 }
             }
         }
